@@ -10,8 +10,8 @@ namespace SerialPortRepeatAndLog
 	{
 		public Form1()
 		{
-			// An empty start value differs from both tags, so the first chunk from either side is
-			// always tagged.
+			// An empty value differs from both tags, so the first chunk from either side is always
+			// tagged; opening the ports empties it again, so each new log begins with its tag.
 			LastTalker = "";
 			InitializeComponent();
 		}
@@ -105,6 +105,7 @@ namespace SerialPortRepeatAndLog
 					// FileMode.Create empties an existing log each time the ports are opened.
 					FS = new FileStream(FileName.Text, FileMode.Create);
 					SW = new StreamWriter(FS, System.Text.Encoding.Default);
+					LastTalker = "";
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
 					Exception Ex = ex;

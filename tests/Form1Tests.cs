@@ -1,16 +1,24 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using SerialPortRepeatAndLog.Stubs;
 using Xunit;
 
 namespace SerialPortRepeatAndLog.Tests
 {
-	// Each test works in a new empty folder, where Mono looks for the ports COM<n>.
+	// Each test works in a new empty folder, where Mono looks for the ports COM<n>; the virtual
+	// cables and the serial driver's signal are the stand-ins in stubs/.
 	public class Form1Tests : IDisposable
 	{
 		private readonly string Folder = Path.Combine(Path.GetTempPath(), "Form1Tests-" + Guid.NewGuid().ToString("N"));
+		private readonly List<Process> Cables = new List<Process>();
+		private System.Windows.Forms.Timer Driver;
 
 		public Form1Tests()
 		{
@@ -22,6 +30,13 @@ namespace SerialPortRepeatAndLog.Tests
 		{
 			foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) {
 				form.Close();
+			}
+			foreach (Process cable in Cables) {
+				cable.Kill();
+				cable.WaitForExit();
+			}
+			if (Driver != null) {
+				Driver.Dispose();
 			}
 			Directory.SetCurrentDirectory(Path.GetTempPath());
 			Directory.Delete(Folder, true);
@@ -71,18 +86,110 @@ namespace SerialPortRepeatAndLog.Tests
 		}
 
 		[Fact]
-		public void OpenPortsWithoutGpsDeviceShowsItsError()
+		public void OpenPortsFailureShowsItsErrorAndClosesWhatItOpened()
 		{
 			Form1 form = ShowForm();
 			Assert.Equal("Error opening GPS COM port", MessageShownBy(form, form.Button1.PerformClick));
 			Assert.Equal("Open Ports", form.Button1.Text);
+			using (SerialPort gps = Device(40)) {
+				Assert.Equal("Error opening application COM port", MessageShownBy(form, form.Button1.PerformClick));
+				Assert.False(form.SerialPort1.IsOpen);
+				Assert.Equal("Open Ports", form.Button1.Text);
+				using (SerialPort app = Device(41)) {
+					form.FileName.Text = Path.Combine("missing", "gps.log");
+					Assert.Equal("Error opening file", MessageShownBy(form, form.Button1.PerformClick));
+					Assert.False(form.SerialPort1.IsOpen || form.SerialPort2.IsOpen);
+					Assert.Equal("Open Ports", form.Button1.Text);
+				}
+			}
 		}
 
-		private static Form1 ShowForm()
+		[Fact]
+		public void OpenPortsRepeatsAndLogsBothWaysUntilClosed()
 		{
+			Form1 form = ShowForm();
+			using (SerialPort gps = Device(40), app = Device(41)) {
+				form.Button1.PerformClick();
+				Assert.Equal("Close Ports", form.Button1.Text);
+				Talk(form, gps, app, "$GPGGA,1\r\n");
+				Talk(form, gps, app, "$GPGGA,2\r\n");
+				Talk(form, app, gps, "$PSRF,3\r\n");
+				Talk(form, gps, app, "$GPGGA,4\r\n");
+				form.Button1.PerformClick();
+			}
+			Assert.Equal("Open Ports", form.Button1.Text);
+			Assert.Equal("GPS:$GPGGA,1\r\n$GPGGA,2\r\nAPP:$PSRF,3\r\nGPS:$GPGGA,4\r\n", File.ReadAllText("gps.log"));
+		}
+
+		[Fact]
+		public void ReopenedLogBeginsWithItsTag()
+		{
+			Form1 form = ShowForm();
+			using (SerialPort gps = Device(40), app = Device(41)) {
+				form.Button1.PerformClick();
+				Talk(form, gps, app, "$GPGGA,1\r\n");
+				form.Button1.PerformClick();
+				form.Button1.PerformClick();
+				Talk(form, gps, app, "$GPGGA,2\r\n");
+				form.Button1.PerformClick();
+			}
+			Assert.Equal("GPS:$GPGGA,2\r\n", File.ReadAllText("gps.log"));
+		}
+
+		[Fact]
+		public void FailedWriteShowsComError()
+		{
+			Form1 form = ShowForm();
+			using (SerialPort gps = Device(40), app = Device(41)) {
+				form.Button1.PerformClick();
+				form.SerialPort2.Close();
+				gps.Write("$GPGGA,1\r\n");
+				WaitFor(() => form.TextBox1.Text != "");
+				Assert.Equal("COM ERROR!", form.TextBox1.Text);
+			}
+		}
+
+		private Form1 ShowForm()
+		{
+			Driver = DataReceivedHost.Start();
 			Form1 form = new Form1();
+			form.FileName.Text = "gps.log";
 			form.Show();
 			return form;
+		}
+
+		// Lays a virtual null-modem cable to COM<n>, and opens the device's end of it.
+		private SerialPort Device(int number)
+		{
+			string cable = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "null-modem.sh");
+			ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + cable + "\" " + number);
+			start.UseShellExecute = false;
+			Cables.Add(Process.Start(start));
+			WaitFor(() => File.Exists("COM" + number + "-device"));
+			SerialPort device = new SerialPort("COM" + number + "-device", 38400);
+			device.Open();
+			return device;
+		}
+
+		// Writes bytes at one device's end; they must come out at the other's and in the window.
+		private static void Talk(Form1 form, SerialPort from, SerialPort to, string bytes)
+		{
+			string shown = form.TextBox1.Text + bytes;
+			string received = "";
+			from.Write(bytes);
+			// Mono's ReadExisting blocks while nothing waits.
+			WaitFor(() => (received += to.BytesToRead > 0 ? to.ReadExisting() : "") == bytes && form.TextBox1.Text == shown);
+			Assert.Equal(bytes, received);
+			Assert.Equal(shown, form.TextBox1.Text);
+		}
+
+		private static void WaitFor(Func<bool> done)
+		{
+			DateTime until = DateTime.Now.AddSeconds(10);
+			while (!done() && DateTime.Now < until) {
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
 		}
 
 		// Runs open and answers the first other window that it shows from a WinForms timer, as a
