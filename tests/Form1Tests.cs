@@ -116,24 +116,14 @@ namespace SerialPortRepeatAndLog.Tests
 				Talk(form, app, gps, "$PSRF,3\r\n");
 				Talk(form, gps, app, "$GPGGA,4\r\n");
 				form.Button1.PerformClick();
-			}
-			Assert.Equal("Open Ports", form.Button1.Text);
-			Assert.Equal("GPS:$GPGGA,1\r\n$GPGGA,2\r\nAPP:$PSRF,3\r\nGPS:$GPGGA,4\r\n", File.ReadAllText("gps.log"));
-		}
-
-		[Fact]
-		public void ReopenedLogBeginsWithItsTag()
-		{
-			Form1 form = ShowForm();
-			using (SerialPort gps = Device(40), app = Device(41)) {
+				Assert.Equal("Open Ports", form.Button1.Text);
+				Assert.Equal("GPS:$GPGGA,1\r\n$GPGGA,2\r\nAPP:$PSRF,3\r\nGPS:$GPGGA,4\r\n", File.ReadAllText("gps.log"));
+				// Reopened after the GPS spoke last, the emptied log still begins with its tag.
 				form.Button1.PerformClick();
-				Talk(form, gps, app, "$GPGGA,1\r\n");
-				form.Button1.PerformClick();
-				form.Button1.PerformClick();
-				Talk(form, gps, app, "$GPGGA,2\r\n");
+				Talk(form, gps, app, "$GPGGA,5\r\n");
 				form.Button1.PerformClick();
 			}
-			Assert.Equal("GPS:$GPGGA,2\r\n", File.ReadAllText("gps.log"));
+			Assert.Equal("GPS:$GPGGA,5\r\n", File.ReadAllText("gps.log"));
 		}
 
 		[Fact]
