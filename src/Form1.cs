@@ -14,10 +14,13 @@ namespace SerialPortRepeatAndLog
 			// tagged; opening the ports empties it again, so each new log begins with its tag.
 			LastTalker = "";
 			InitializeComponent();
+			FormClosing += Form1_FormClosing;
 		}
 		private FileStream FS;
 		private StreamWriter SW;
 		private string LastTalker;
+		// The two ports' DataReceived handlers run on separate threads and share SW and LastTalker.
+		private readonly object LogLock = new object();
 		private void C1Num_TextChanged(object sender, System.EventArgs e)
 		{
 			if ((C1Num.Text == "")) {
@@ -58,9 +61,6 @@ namespace SerialPortRepeatAndLog
 		{
 			// The button opens only when both ports are closed; any other state closes everything.
 			if ((SerialPort1.IsOpen == false & SerialPort2.IsOpen == false)) {
-				// DataReceived runs on a port worker thread and appends to TextBox1 directly,
-				// which works only with this check turned off.
-				Control.CheckForIllegalCrossThreadCalls = false;
 				try {
 					// Both ports and the log use the same Encoding.Default, so each character read
 					// is written out again in the same code page.
@@ -132,6 +132,13 @@ namespace SerialPortRepeatAndLog
 				Button1.Text = "Open Ports";
 			}
 		}
+		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// Closing the window with a port open closes the ports and the log, as "Close Ports" does.
+			if ((SerialPort1.IsOpen == true | SerialPort2.IsOpen == true)) {
+				Button1_Click(sender, e);
+			}
+		}
 		private void Button2_Click(object sender, System.EventArgs e)
 		{
 			if (SaveFileDialog1.ShowDialog() == DialogResult.OK) {
@@ -147,17 +154,19 @@ namespace SerialPortRepeatAndLog
 				// The tag is written only when the direction changes, so a run of chunks from one
 				// side shares one tag. ReadExisting splits wherever the buffer happens to end, so
 				// a tag can land mid-sentence.
-				if (LastTalker != "GPS") {
-					SW.Write("GPS:" + sTestString);
-					LastTalker = "GPS";
-				} else {
-					SW.Write(sTestString);
+				lock (LogLock) {
+					if (LastTalker != "GPS") {
+						SW.Write("GPS:" + sTestString);
+						LastTalker = "GPS";
+					} else {
+						SW.Write(sTestString);
+					}
 				}
-				TextBox1.AppendText(sTestString.Normalize());
+				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception Ex = ex;
-				TextBox1.AppendText("COM ERROR!");
+				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -167,17 +176,19 @@ namespace SerialPortRepeatAndLog
 			try {
 				sTestString = SerialPort2.ReadExisting();
 				SerialPort1.Write(sTestString);
-				if (LastTalker != "APP") {
-					SW.Write("APP:" + sTestString);
-					LastTalker = "APP";
-				} else {
-					SW.Write(sTestString);
+				lock (LogLock) {
+					if (LastTalker != "APP") {
+						SW.Write("APP:" + sTestString);
+						LastTalker = "APP";
+					} else {
+						SW.Write(sTestString);
+					}
 				}
-				TextBox1.AppendText(sTestString.Normalize());
+				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
 				Exception Ex = ex;
-				TextBox1.AppendText("COM ERROR!");
+				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
 				ProjectData.ClearProjectError();
 			}
 		}

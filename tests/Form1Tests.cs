@@ -112,16 +112,20 @@ namespace SerialPortRepeatAndLog.Tests
 				form.Button1.PerformClick();
 				Assert.Equal("Close Ports", form.Button1.Text);
 				Talk(form, gps, app, "$GPGGA,1\r\n");
-				Talk(form, gps, app, "$GPGGA,2\r\n");
-				Talk(form, app, gps, "$PSRF,3\r\n");
+				// The serial driver raises DataReceived on a thread of its own, where the window may
+				// not be touched.
+				Control.CheckForIllegalCrossThreadCalls = true;
+				Talk(form, gps, app, "$GPGGA,2\r\n", OnDriverThread(form, form.SerialPort1, "SerialPort1_DataReceived"));
+				Talk(form, app, gps, "$PSRF,3\r\n", OnDriverThread(form, form.SerialPort2, "SerialPort2_DataReceived"));
 				Talk(form, gps, app, "$GPGGA,4\r\n");
 				form.Button1.PerformClick();
 				Assert.Equal("Open Ports", form.Button1.Text);
 				Assert.Equal("GPS:$GPGGA,1\r\n$GPGGA,2\r\nAPP:$PSRF,3\r\nGPS:$GPGGA,4\r\n", File.ReadAllText("gps.log"));
-				// Reopened after the GPS spoke last, the emptied log still begins with its tag.
+				// Reopened after the GPS spoke last, the emptied log still begins with its tag; closing
+				// the window with the ports open closes the log too.
 				form.Button1.PerformClick();
 				Talk(form, gps, app, "$GPGGA,5\r\n");
-				form.Button1.PerformClick();
+				form.Close();
 			}
 			Assert.Equal("GPS:$GPGGA,5\r\n", File.ReadAllText("gps.log"));
 		}
@@ -162,15 +166,36 @@ namespace SerialPortRepeatAndLog.Tests
 		}
 
 		// Writes bytes at one device's end; they must come out at the other's and in the window.
-		private static void Talk(Form1 form, SerialPort from, SerialPort to, string bytes)
+		private static void Talk(Form1 form, SerialPort from, SerialPort to, string bytes, Action raise = null)
 		{
 			string shown = form.TextBox1.Text + bytes;
 			string received = "";
 			from.Write(bytes);
+			raise?.Invoke();
 			// Mono's ReadExisting blocks while nothing waits.
 			WaitFor(() => (received += to.BytesToRead > 0 ? to.ReadExisting() : "") == bytes && form.TextBox1.Text == shown);
 			Assert.Equal(bytes, received);
 			Assert.Equal(shown, form.TextBox1.Text);
+		}
+
+		// Runs the handler on a thread of its own once bytes wait at the port; meanwhile nothing pumps
+		// messages, so the stand-in's timer does not raise it first.
+		private static Action OnDriverThread(Form1 form, SerialPort port, string handler)
+		{
+			return () => {
+				Exception thrown = null;
+				Thread driver = new Thread(() => {
+					try {
+						SpinWait.SpinUntil(() => port.BytesToRead > 0, 10000);
+						typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { port, null });
+					} catch (Exception ex) {
+						thrown = ex;
+					}
+				});
+				driver.Start();
+				driver.Join();
+				Assert.Null(thrown);
+			};
 		}
 
 		private static void WaitFor(Func<bool> done)
