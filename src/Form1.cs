@@ -30,10 +30,9 @@ namespace SerialPortRepeatAndLog
 					Label1.Visible = false;
 					// The parsed value is thrown away; the conversion only decides whether to show
 					// the error label. Anything outside the Int16 range also counts as an error.
-					short cop = Convert.ToInt16(Conversions.ToDecimal(C1Num.Text));
+					Convert.ToInt16(Conversions.ToDecimal(C1Num.Text));
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Ex = ex;
 					Label1.Text = "Error: Numbers Only!";
 					Label1.Visible = true;
 					ProjectData.ClearProjectError();
@@ -47,10 +46,9 @@ namespace SerialPortRepeatAndLog
 			} else {
 				try {
 					Label2.Visible = false;
-					short cop = Convert.ToInt16(Conversions.ToDecimal(C2Num.Text));
+					Convert.ToInt16(Conversions.ToDecimal(C2Num.Text));
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Ex = ex;
 					Label2.Text = "Error: Numbers Only!";
 					Label2.Visible = true;
 					ProjectData.ClearProjectError();
@@ -69,7 +67,6 @@ namespace SerialPortRepeatAndLog
 					SerialPort1.Open();
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Ex = ex;
 					Interaction.MsgBox("Error opening GPS COM port", MsgBoxStyle.OkOnly);
 					// Every failure path closes whatever is open, so the next click sees both
 					// ports closed and tries again.
@@ -89,7 +86,6 @@ namespace SerialPortRepeatAndLog
 					SerialPort2.Open();
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Ex = ex;
 					Interaction.MsgBox("Error opening application COM port", MsgBoxStyle.OkOnly);
 					if ((SerialPort1.IsOpen == true)) {
 						SerialPort1.Close();
@@ -108,7 +104,6 @@ namespace SerialPortRepeatAndLog
 					LastTalker = "";
 				} catch (Exception ex) {
 					ProjectData.SetProjectError(ex);
-					Exception Ex = ex;
 					Interaction.MsgBox("Error opening file", MsgBoxStyle.OkOnly);
 					if ((SerialPort1.IsOpen == true)) {
 						SerialPort1.Close();
@@ -165,7 +160,6 @@ namespace SerialPortRepeatAndLog
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Ex = ex;
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
 				ProjectData.ClearProjectError();
 			}
@@ -187,7 +181,6 @@ namespace SerialPortRepeatAndLog
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception Ex = ex;
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
 				ProjectData.ClearProjectError();
 			}
