@@ -31,11 +31,9 @@ namespace SerialPortRepeatAndLog
 					// The parsed value is thrown away; the conversion only decides whether to show
 					// the error label. Anything outside the Int16 range also counts as an error.
 					Convert.ToInt16(Conversions.ToDecimal(C1Num.Text));
-				} catch (Exception ex) {
-					ProjectData.SetProjectError(ex);
+				} catch (Exception) {
 					Label1.Text = "Error: Numbers Only!";
 					Label1.Visible = true;
-					ProjectData.ClearProjectError();
 				}
 			}
 		}
@@ -47,11 +45,9 @@ namespace SerialPortRepeatAndLog
 				try {
 					Label2.Visible = false;
 					Convert.ToInt16(Conversions.ToDecimal(C2Num.Text));
-				} catch (Exception ex) {
-					ProjectData.SetProjectError(ex);
+				} catch (Exception) {
 					Label2.Text = "Error: Numbers Only!";
 					Label2.Visible = true;
-					ProjectData.ClearProjectError();
 				}
 			}
 		}
@@ -65,8 +61,7 @@ namespace SerialPortRepeatAndLog
 					SerialPort1.Encoding = System.Text.Encoding.Default;
 					SerialPort1.PortName = "COM" + C1Num.Text;
 					SerialPort1.Open();
-				} catch (Exception ex) {
-					ProjectData.SetProjectError(ex);
+				} catch (Exception) {
 					Interaction.MsgBox("Error opening GPS COM port", MsgBoxStyle.OkOnly);
 					// Every failure path closes whatever is open, so the next click sees both
 					// ports closed and tries again.
@@ -76,7 +71,6 @@ namespace SerialPortRepeatAndLog
 					if ((SerialPort2.IsOpen == true)) {
 						SerialPort2.Close();
 					}
-					ProjectData.ClearProjectError();
 					return;
 				}
 
@@ -84,8 +78,7 @@ namespace SerialPortRepeatAndLog
 					SerialPort2.Encoding = System.Text.Encoding.Default;
 					SerialPort2.PortName = "COM" + C2Num.Text;
 					SerialPort2.Open();
-				} catch (Exception ex) {
-					ProjectData.SetProjectError(ex);
+				} catch (Exception) {
 					Interaction.MsgBox("Error opening application COM port", MsgBoxStyle.OkOnly);
 					if ((SerialPort1.IsOpen == true)) {
 						SerialPort1.Close();
@@ -93,7 +86,6 @@ namespace SerialPortRepeatAndLog
 					if ((SerialPort2.IsOpen == true)) {
 						SerialPort2.Close();
 					}
-					ProjectData.ClearProjectError();
 					return;
 				}
 
@@ -102,8 +94,7 @@ namespace SerialPortRepeatAndLog
 					FS = new FileStream(FileName.Text, FileMode.Create);
 					SW = new StreamWriter(FS, System.Text.Encoding.Default);
 					LastTalker = "";
-				} catch (Exception ex) {
-					ProjectData.SetProjectError(ex);
+				} catch (Exception) {
 					Interaction.MsgBox("Error opening file", MsgBoxStyle.OkOnly);
 					if ((SerialPort1.IsOpen == true)) {
 						SerialPort1.Close();
@@ -111,7 +102,6 @@ namespace SerialPortRepeatAndLog
 					if ((SerialPort2.IsOpen == true)) {
 						SerialPort2.Close();
 					}
-					ProjectData.ClearProjectError();
 					return;
 				}
 				Button1.Text = "Close Ports";
@@ -158,10 +148,8 @@ namespace SerialPortRepeatAndLog
 					}
 				}
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
-			} catch (Exception ex) {
-				ProjectData.SetProjectError(ex);
+			} catch (Exception) {
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
-				ProjectData.ClearProjectError();
 			}
 		}
 		private void SerialPort2_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -179,10 +167,8 @@ namespace SerialPortRepeatAndLog
 					}
 				}
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), sTestString.Normalize());
-			} catch (Exception ex) {
-				ProjectData.SetProjectError(ex);
+			} catch (Exception) {
 				TextBox1.BeginInvoke(new Action<string>(TextBox1.AppendText), "COM ERROR!");
-				ProjectData.ClearProjectError();
 			}
 		}
 	}
