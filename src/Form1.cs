@@ -23,7 +23,7 @@ namespace SerialPortRepeatAndLog
 		private readonly object LogLock = new object();
 		private void C1Num_TextChanged(object sender, System.EventArgs e)
 		{
-			if ((C1Num.Text == "")) {
+			if (C1Num.Text == "") {
 				Label1.Visible = false;
 			} else {
 				try {
@@ -39,7 +39,7 @@ namespace SerialPortRepeatAndLog
 		}
 		private void C2Num_TextChanged(object sender, System.EventArgs e)
 		{
-			if ((C2Num.Text == "")) {
+			if (C2Num.Text == "") {
 				Label2.Visible = false;
 			} else {
 				try {
@@ -54,7 +54,7 @@ namespace SerialPortRepeatAndLog
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
 			// The button opens only when both ports are closed; any other state closes everything.
-			if ((SerialPort1.IsOpen == false & SerialPort2.IsOpen == false)) {
+			if (!SerialPort1.IsOpen && !SerialPort2.IsOpen) {
 				try {
 					// Both ports and the log use the same Encoding.Default, so each character read
 					// is written out again in the same code page.
@@ -65,10 +65,10 @@ namespace SerialPortRepeatAndLog
 					Interaction.MsgBox("Error opening GPS COM port", MsgBoxStyle.OkOnly);
 					// Every failure path closes whatever is open, so the next click sees both
 					// ports closed and tries again.
-					if ((SerialPort1.IsOpen == true)) {
+					if (SerialPort1.IsOpen) {
 						SerialPort1.Close();
 					}
-					if ((SerialPort2.IsOpen == true)) {
+					if (SerialPort2.IsOpen) {
 						SerialPort2.Close();
 					}
 					return;
@@ -80,10 +80,10 @@ namespace SerialPortRepeatAndLog
 					SerialPort2.Open();
 				} catch (Exception) {
 					Interaction.MsgBox("Error opening application COM port", MsgBoxStyle.OkOnly);
-					if ((SerialPort1.IsOpen == true)) {
+					if (SerialPort1.IsOpen) {
 						SerialPort1.Close();
 					}
-					if ((SerialPort2.IsOpen == true)) {
+					if (SerialPort2.IsOpen) {
 						SerialPort2.Close();
 					}
 					return;
@@ -96,20 +96,20 @@ namespace SerialPortRepeatAndLog
 					LastTalker = "";
 				} catch (Exception) {
 					Interaction.MsgBox("Error opening file", MsgBoxStyle.OkOnly);
-					if ((SerialPort1.IsOpen == true)) {
+					if (SerialPort1.IsOpen) {
 						SerialPort1.Close();
 					}
-					if ((SerialPort2.IsOpen == true)) {
+					if (SerialPort2.IsOpen) {
 						SerialPort2.Close();
 					}
 					return;
 				}
 				Button1.Text = "Close Ports";
 			} else {
-				if ((SerialPort1.IsOpen == true)) {
+				if (SerialPort1.IsOpen) {
 					SerialPort1.Close();
 				}
-				if ((SerialPort2.IsOpen == true)) {
+				if (SerialPort2.IsOpen) {
 					SerialPort2.Close();
 				}
 				// Closing the writer also closes FS.
@@ -120,7 +120,7 @@ namespace SerialPortRepeatAndLog
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closing the window with a port open closes the ports and the log, as "Close Ports" does.
-			if ((SerialPort1.IsOpen == true | SerialPort2.IsOpen == true)) {
+			if (SerialPort1.IsOpen || SerialPort2.IsOpen) {
 				Button1_Click(sender, e);
 			}
 		}
